@@ -1,0 +1,16 @@
+using Aspose.Email;
+using Aspose.Words;
+using System;
+using System.Windows.Forms;
+
+namespace DOCXMigrator
+{
+	public partial class MainWindow : Form
+	{
+	    private void destPathButton_Click(object sender, EventArgs e)
+	    {
+	        bool flag = this.SelectDestinationPath();
+	        this.UpdateControlState();
+	    }
+    }
+}

@@ -503,7 +503,101 @@ namespace DOCXMigrator
 
         private void MainWindow_Load(object sender, EventArgs e)
         {
+            LicenseCheck();
+        }
 
+        private delegate void Step(int step);
+
+        private void tvGridControl()
+        {
+            tvFiles.Nodes.Add(root);
+            root.Expand();
+        }
+
+        // Loads a folder's subfolders and .docx files when it is first expanded
+        private void tvFiles_BeforeExpand(object sender, TreeViewCancelEventArgs e)
+        {
+            TreeNode node = e.Node;
+            if (node.Nodes.Count != 1 || node.Nodes[0].Text != A.c7e9448e006e7294dad7673b50c5cb051.c7324adb7ef7d71544687d030f57e8542( 1063))
+                return;
+            node.Nodes.Clear();
+            string strFolder = node.Tag.ToString();
+            foreach (string strDir in Directory.GetDirectories(strFolder))
+            {
+                TreeNode child = new TreeNode(Path.GetFileName(strDir), 2, 2);
+                child.Tag = strFolder + "\\" + child.Text;
+                child.Nodes.Add(A.c7e9448e006e7294dad7673b50c5cb051.c7324adb7ef7d71544687d030f57e8542( 1063));
+                node.Nodes.Add(child);
+            }
+            foreach (string strFile in Directory.GetFiles(strFolder, "*.docx"))
+                node.Nodes.Add(new TreeNode(Path.GetFileName(strFile)));
+        }
+
+        private void bwFindFolders_DoWork(object sender, DoWorkEventArgs e)
+        {
+            BuildSourceTree();
+        }
+
+        private void btnBrowse_Click(object sender, EventArgs e)
+        {
+            if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
+                txtFileName.Text = folderBrowserDialog.SelectedPath;
+        }
+
+        private bool SelectDestinationPath()
+        {
+            if (folderBrowserDialog.ShowDialog() != DialogResult.OK)
+                return false;
+            txtDestinationDir.Text = folderBrowserDialog.SelectedPath;
+            return true;
+        }
+
+        // Offers the one conversion of this wizard, the local one
+        private bool populateWithRootFolders()
+        {
+            if (cmbOutputFormat.Items.Count == 0)
+                cmbOutputFormat.Items.Add(A.c7e9448e006e7294dad7673b50c5cb051.c7324adb7ef7d71544687d030f57e8542( 800));
+            cmbOutputFormat.SelectedIndex = 0;
+            m_strConversionType = cmbOutputFormat.SelectedItem.ToString();
+            return true;
+        }
+
+        // Undoes what starting a conversion did to the controls
+        private void UpdateControlState()
+        {
+            if (InvokeRequired)
+            {
+                Invoke(new MethodInvoker(UpdateControlState));
+                return;
+            }
+            btnNext.Text = A.c7e9448e006e7294dad7673b50c5cb051.c7324adb7ef7d71544687d030f57e8542( 407);
+            btnBrowseDestination.Enabled = true;
+            cmbOutputFormat.Enabled = true;
+        }
+
+        private void bw_StartProcess()
+        {
+            processedCount = 0;
+            cancelRequested = false;
+            CreateFolderStructure();
+        }
+
+        private void fnAutodiscoverMultipleStart()
+        {
+            throw new NotSupportedException("The Exchange upload is not part of this program.");
+        }
+
+        // Shows the progress of the conversion
+        private void c06eb2941db7335a833d405ab503ed22b(int num)
+        {
+            if (InvokeRequired)
+            {
+                Invoke(new Step(c06eb2941db7335a833d405ab503ed22b), num);
+                return;
+            }
+            processedCount++;
+            oWatchProgress.Value = processedCount;
+            lblStatus.Text = m_strCurrentFolder + " (" + num + ")";
         }
     }
 }

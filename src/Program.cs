@@ -13,4 +13,13 @@ namespace DOCXMigrator
 	        this.UpdateControlState();
 	    }
     }
+
+	static class Program
+	{
+		[STAThread]
+		static void Main()
+		{
+			Application.Run(new MainWindow());
+		}
+	}
 }

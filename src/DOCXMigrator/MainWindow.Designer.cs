@@ -79,7 +79,7 @@ namespace DOCXMigrator
                 {
                     string rtOutputPath = folderPath + @"\" + strFileNm + ".pdf";
                     Document docRt = new Document(strTreePath);
-                    if (c9b3bf6b1a2c660bfe63305ebc0f2bc68)
+                    if (licenseAvailable)
                         AddTextWatermark(docRt, "Confidential");
                     docRt.Save(rtOutputPath, Aspose.Words.SaveFormat.Pdf);
                 }
@@ -87,7 +87,7 @@ namespace DOCXMigrator
                 {
                     string htmlOutputPath = folderPath + @"\" + strFileNm + ".html";
                     Document docx = new Document(strTreePath);
-                    if (c9b3bf6b1a2c660bfe63305ebc0f2bc68)
+                    if (licenseAvailable)
                         AddTextWatermark(docx, "Confidential");
                     Aspose.Words.Saving.SaveOutputParameters sop = docx.Save(htmlOutputPath, Aspose.Words.SaveFormat.Html);
                 }
@@ -95,7 +95,7 @@ namespace DOCXMigrator
                 {
                     string txtOutputPath = folderPath + @"\" + strFileNm + ".txt";
                     Document docTxt = new Document(strTreePath);
-                    if (c9b3bf6b1a2c660bfe63305ebc0f2bc68)
+                    if (licenseAvailable)
                         AddTextWatermark(docTxt, "Confidential");
                     Aspose.Words.Saving.SaveOutputParameters sop = docTxt.Save(txtOutputPath, Aspose.Words.SaveFormat.Text);
                 }
@@ -103,7 +103,7 @@ namespace DOCXMigrator
                 {
                     string rtfOutputPath = folderPath + @"\" + strFileNm + ".rtf";
                     Document docr = new Document(strTreePath);
-                    if (c9b3bf6b1a2c660bfe63305ebc0f2bc68)
+                    if (licenseAvailable)
                         AddTextWatermark(docr, "Confidential");
                     Aspose.Words.Saving.SaveOutputParameters sop = docr.Save(rtfOutputPath, Aspose.Words.SaveFormat.Rtf);
                 }
@@ -131,7 +131,7 @@ namespace DOCXMigrator
                         {
                             Aspose.Email.MailMessage emlMessage = Aspose.Email.MailMessage.Load(strEmlFilePath);
                             emlMessage.Date = DateTime.Now;
-                            emlMessage.From = c1654e1263bc52c61bec08f4cb03501c3.Text;
+                            emlMessage.From = txtUserName.Text;
                             string saveEmlPath = folderPath + @"\" + strFileNm + ".eml";
                             emlMessage.Save(saveEmlPath, Aspose.Email.SaveOptions.DefaultEml);
                         }
@@ -167,7 +167,7 @@ namespace DOCXMigrator
                         {
                             Aspose.Email.MailMessage emlMessage = Aspose.Email.MailMessage.Load(strEmlFilePath);
                             emlMessage.Date = DateTime.Now;
-                            emlMessage.From = c1654e1263bc52c61bec08f4cb03501c3.Text;
+                            emlMessage.From = txtUserName.Text;
                             string saveEmlPath = folderPath + @"\" + strFileNm + ".msg";
                             emlMessage.Save(saveEmlPath, Aspose.Email.SaveOptions.DefaultMsgUnicode);
                         }
@@ -203,7 +203,7 @@ namespace DOCXMigrator
                         {
                             Aspose.Email.MailMessage emlMessage = Aspose.Email.MailMessage.Load(strEmlFilePath);
                             emlMessage.Date = DateTime.Now;
-                            emlMessage.From = c1654e1263bc52c61bec08f4cb03501c3.Text;
+                            emlMessage.From = txtUserName.Text;
                             Aspose.Email.Mapi.MapiMessage mapiMessages = Aspose.Email.Mapi.MapiMessage.FromMailMessage(emlMessage);
                             string uniqueID = folderInfo_Write.AddMessage(mapiMessages);
                         }
@@ -219,7 +219,7 @@ namespace DOCXMigrator
                 {
                     string xpsOutputPath = folderPath + @"\" + strFileNm + ".xps";
                     Document docXps = new Document(strTreePath);
-                    if (c9b3bf6b1a2c660bfe63305ebc0f2bc68)
+                    if (licenseAvailable)
                         AddTextWatermark(docXps, "Confidential");
                     docXps.Save(xpsOutputPath, Aspose.Words.SaveFormat.Xps);
                 }
@@ -227,7 +227,7 @@ namespace DOCXMigrator
                 {
                     string mhtmOutputPath = folderPath + @"\" + strFileNm + ".mhtml";
                     Document docm = new Document(strTreePath);
-                    if (c9b3bf6b1a2c660bfe63305ebc0f2bc68)
+                    if (licenseAvailable)
                         AddTextWatermark(docm, "Confidential");
                     docm.Save(mhtmOutputPath, Aspose.Words.SaveFormat.Mhtml);
                 }
@@ -235,7 +235,7 @@ namespace DOCXMigrator
                 {
                     string emfOutputPath = folderPath + @"\" + strFileNm + ".emf";
                     Document docEmf = new Document(strTreePath);
-                    if (c9b3bf6b1a2c660bfe63305ebc0f2bc68)
+                    if (licenseAvailable)
                         AddTextWatermark(docEmf, "Confidential");
                     Aspose.Words.Saving.SaveOutputParameters sop = docEmf.Save(emfOutputPath, Aspose.Words.SaveFormat.Emf);
                 }
@@ -243,7 +243,7 @@ namespace DOCXMigrator
                 {
                     string epubOutputPath = folderPath + @"\" + strFileNm + ".epub";
                     Document docEpub = new Document(strTreePath);
-                    if (c9b3bf6b1a2c660bfe63305ebc0f2bc68)
+                    if (licenseAvailable)
                         AddTextWatermark(docEpub, "Confidential");
                     docEpub.Save(epubOutputPath, Aspose.Words.SaveFormat.Epub);
                 }
@@ -251,7 +251,7 @@ namespace DOCXMigrator
                 {
                     string oxpsOutputPath = folderPath + @"\" + strFileNm + ".oxps";
                     Document docOxps = new Document(strTreePath);
-                    if (c9b3bf6b1a2c660bfe63305ebc0f2bc68)
+                    if (licenseAvailable)
                         AddTextWatermark(docOxps, "Confidential");
                     Aspose.Words.Saving.SaveOutputParameters sop = docOxps.Save(oxpsOutputPath, Aspose.Words.SaveFormat.OpenXps);
                 }
@@ -259,7 +259,7 @@ namespace DOCXMigrator
                 {
                     string jpegOutputPath = folderPath + @"\" + strFileNm + ".jpg";
                     Document docJpeg = new Document(strTreePath);
-                    if (c9b3bf6b1a2c660bfe63305ebc0f2bc68)
+                    if (licenseAvailable)
                         AddTextWatermark(docJpeg, "Confidential");
                     Aspose.Words.Saving.SaveOutputParameters sop = docJpeg.Save(jpegOutputPath, Aspose.Words.SaveFormat.Jpeg);
                 }
@@ -267,7 +267,7 @@ namespace DOCXMigrator
                 {
                     string gifOutputPath = folderPath + @"\" + strFileNm + ".gif";
                     Document docGif = new Document(strTreePath);
-                    if (c9b3bf6b1a2c660bfe63305ebc0f2bc68)
+                    if (licenseAvailable)
                         AddTextWatermark(docGif, "Confidential");
                     Aspose.Words.Saving.SaveOutputParameters sop = docGif.Save(gifOutputPath, Aspose.Words.SaveFormat.Gif);
                 }
@@ -275,7 +275,7 @@ namespace DOCXMigrator
                 {
                     string bmpOutputPath = folderPath + @"\" + strFileNm + ".bmp";
                     Document docBmp = new Document(strTreePath);
-                    if (c9b3bf6b1a2c660bfe63305ebc0f2bc68)
+                    if (licenseAvailable)
                         AddTextWatermark(docBmp, "Confidential");
                     Aspose.Words.Saving.SaveOutputParameters sop = docBmp.Save(bmpOutputPath, Aspose.Words.SaveFormat.Bmp);
                 }
@@ -283,7 +283,7 @@ namespace DOCXMigrator
                 {
                     string pngOutputPath = folderPath + @"\" + strFileNm + ".png";
                     Document docPng = new Document(strTreePath);
-                    if (c9b3bf6b1a2c660bfe63305ebc0f2bc68)
+                    if (licenseAvailable)
                         AddTextWatermark(docPng, "Confidential");
                     Aspose.Words.Saving.SaveOutputParameters sop = docPng.Save(pngOutputPath, Aspose.Words.SaveFormat.Png);
                 }
@@ -291,7 +291,7 @@ namespace DOCXMigrator
                 {
                     string tiffOutputPath = folderPath + @"\" + strFileNm + ".tif";
                     Document docTiff = new Document(strTreePath);
-                    if (c9b3bf6b1a2c660bfe63305ebc0f2bc68)
+                    if (licenseAvailable)
                         AddTextWatermark(docTiff, "Confidential");
                     Aspose.Words.Saving.SaveOutputParameters sop = docTiff.Save(tiffOutputPath, Aspose.Words.SaveFormat.Tiff);
                 }
@@ -299,7 +299,7 @@ namespace DOCXMigrator
                 {
                     string docOutputPath = folderPath + @"\" + strFileNm + ".doc";
                     Document doc = new Document(strTreePath);
-                    if (c9b3bf6b1a2c660bfe63305ebc0f2bc68)
+                    if (licenseAvailable)
                         AddTextWatermark(doc, "Confidential");
                     Aspose.Words.Saving.SaveOutputParameters sop = doc.Save(docOutputPath, Aspose.Words.SaveFormat.Doc);
                 }
@@ -307,7 +307,7 @@ namespace DOCXMigrator
                 {
                     string docxOutputPath = folderPath + @"\" + strFileNm + ".docx";
                     Document docx = new Document(strTreePath);
-                    if (c9b3bf6b1a2c660bfe63305ebc0f2bc68)
+                    if (licenseAvailable)
                         AddTextWatermark(docx, "Confidential");
                     Aspose.Words.Saving.SaveOutputParameters sop = docx.Save(docxOutputPath, Aspose.Words.SaveFormat.Docx);
                 }
@@ -331,12 +331,12 @@ namespace DOCXMigrator
                     try
                     {
 
-                        if (cc8ce9a2bb7d17db0448c8187d8311cc1)
+                        if (cancelRequested)
                             break;
 
                         try
                         {
-                            if (cfaf23b9c2b16ee758bf81261bc81c00d.Length == 0)
+                            if (m_strWorkingDirectory.Length == 0)
                             {
                                 int iLen = srcMboxFiles[i].ToString().IndexOf(@"\", 3);
                                 if (iLen != -1)
@@ -358,14 +358,14 @@ namespace DOCXMigrator
                         if (charLastIndex != -1)
                         {
                             HeaderName = srcMboxFiles[i].ToString().Substring(charLastIndex + 1);
-                            c3f2691dea515a57ce9754c42c63d7678 = srcMboxFiles[i].ToString().Substring(0, charLastIndex);
-                            string strTargetWrite1 = c3f2691dea515a57ce9754c42c63d7678;
+                            m_strCurrentFolder = srcMboxFiles[i].ToString().Substring(0, charLastIndex);
+                            string strTargetWrite1 = m_strCurrentFolder;
                             if (strTargetWrite1.Length > 40)
                             {
                                 strTargetWrite1 = strTargetWrite1.Remove(0, strTargetWrite1.Length - 40);
                                 strTargetWrite1 = "..." + strTargetWrite1;
                             }
-                            c3f2691dea515a57ce9754c42c63d7678 = strTargetWrite1;
+                            m_strCurrentFolder = strTargetWrite1;
                             charLastIndex = HeaderName.ToString().LastIndexOf('.');
                             if (charLastIndex != -1)
                                 HeaderName = HeaderName.ToString().Substring(0, charLastIndex);
@@ -381,7 +381,7 @@ namespace DOCXMigrator
                             try
                             {
 
-                                strPreviousFolder = cfecadd43e50364ce981d6d41b47573ad.Text + '\\' + strPreviousFolder;
+                                strPreviousFolder = txtDestinationDir.Text + '\\' + strPreviousFolder;
                                 if (!System.IO.Directory.Exists(strPreviousFolder))
                                 {
                                     System.IO.DirectoryInfo objSubDir = System.IO.Directory.CreateDirectory(strPreviousFolder);
@@ -394,7 +394,7 @@ namespace DOCXMigrator
                         }
                         else
                         {
-                            strPreviousFolder = cfecadd43e50364ce981d6d41b47573ad.Text;
+                            strPreviousFolder = txtDestinationDir.Text;
                         }
 
                         string strLast = srcMboxFiles[i].ToString().Substring(Length + 1);
@@ -448,22 +448,22 @@ namespace DOCXMigrator
                 }
 
                 string strUsage;
-                if (cc8ce9a2bb7d17db0448c8187d8311cc1)
+                if (cancelRequested)
                     strUsage = "The conversion process has been stopped.";
                 else
                     strUsage = "The documents have been converted.";
 
-                string strShowDir = cfecadd43e50364ce981d6d41b47573ad.Text.Trim();
+                string strShowDir = txtDestinationDir.Text.Trim();
                 strUsage += string.Concat("\r\nThe converted documents are saved at: ", strShowDir);
-                string strSed = cfecadd43e50364ce981d6d41b47573ad.Text;
+                string strSed = txtDestinationDir.Text;
 
 
-                c538601a2e0ebaa30eda86bdeb4fec7a2();
-                DialogResult di = TopMostMessageBox.Show(strUsage, cd15240a1149b2def32c16e2eb85d7cc7);
-                if (c9b3bf6b1a2c660bfe63305ebc0f2bc68)
+                UpdateControlState();
+                DialogResult di = TopMostMessageBox.Show(strUsage, productApplicationName);
+                if (licenseAvailable)
                 {
                     strUsage = "You have activated the Watermark feature in this converter wizard. Please upgrade to expert version by visiting our website at https://purchase.aspose.com/upgrade-my-evaluation for unrestricted usage of our API.";
-                    DialogResult di1 = TopMostMessageBox.Show(strUsage, cd15240a1149b2def32c16e2eb85d7cc7);
+                    DialogResult di1 = TopMostMessageBox.Show(strUsage, productApplicationName);
                 }
 
                 if (System.IO.Directory.Exists(strSed))
@@ -477,6 +477,254 @@ namespace DOCXMigrator
             {
                 DialogResult msg = MessageBox.Show(te.Message);
             }
+        }
+        #endregion
+
+        #region Windows Form Designer generated code
+        private void InitializeComponent()
+        {
+            this.tabBoxes = new System.Windows.Forms.TabControl();
+            this.tabPageWizard = new System.Windows.Forms.TabPage();
+            this.rtlUsingAspose = new System.Windows.Forms.RichTextBox();
+            this.pnlOptions = new System.Windows.Forms.Panel();
+            this.lblDestinationPath = new System.Windows.Forms.Label();
+            this.txtDestinationDir = new System.Windows.Forms.TextBox();
+            this.btnBrowseDestination = new System.Windows.Forms.Button();
+            this.lblFileFormat = new System.Windows.Forms.Label();
+            this.cmbOutputFormat = new System.Windows.Forms.ComboBox();
+            this.oWatchProgress = new System.Windows.Forms.ProgressBar();
+            this.lblStatus = new System.Windows.Forms.Label();
+            this.pnlSource = new System.Windows.Forms.Panel();
+            this.lblSelectFile = new System.Windows.Forms.Label();
+            this.txtFileName = new System.Windows.Forms.TextBox();
+            this.btnBrowse = new System.Windows.Forms.Button();
+            this.tvFiles = new System.Windows.Forms.TreeView();
+            this.grpSelection = new System.Windows.Forms.GroupBox();
+            this.btnLocalSelection = new System.Windows.Forms.Button();
+            this.btnAnalyse = new System.Windows.Forms.Button();
+            this.btnFullAction = new System.Windows.Forms.Button();
+            this.btnBack = new System.Windows.Forms.Button();
+            this.btnNext = new System.Windows.Forms.Button();
+            this.tabPageAbout = new System.Windows.Forms.TabPage();
+            this.lnkWebsite = new System.Windows.Forms.LinkLabel();
+            this.bwFindFolders = new System.ComponentModel.BackgroundWorker();
+            this.folderBrowserDialog = new System.Windows.Forms.FolderBrowserDialog();
+            this.tabBoxes.SuspendLayout();
+            this.tabPageWizard.SuspendLayout();
+            this.pnlOptions.SuspendLayout();
+            this.pnlSource.SuspendLayout();
+            this.grpSelection.SuspendLayout();
+            this.tabPageAbout.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // tabBoxes
+            // 
+            this.tabBoxes.Controls.Add(this.tabPageWizard);
+            this.tabBoxes.Controls.Add(this.tabPageAbout);
+            this.tabBoxes.Location = new System.Drawing.Point(12, 12);
+            this.tabBoxes.Name = "tabBoxes";
+            this.tabBoxes.SelectedIndex = 0;
+            this.tabBoxes.Size = new System.Drawing.Size(576, 436);
+            // 
+            // tabPageWizard
+            // 
+            this.tabPageWizard.Controls.Add(this.pnlOptions);
+            this.tabPageWizard.Controls.Add(this.pnlSource);
+            this.tabPageWizard.Controls.Add(this.rtlUsingAspose);
+            this.tabPageWizard.Controls.Add(this.grpSelection);
+            this.tabPageWizard.Controls.Add(this.btnAnalyse);
+            this.tabPageWizard.Controls.Add(this.btnFullAction);
+            this.tabPageWizard.Controls.Add(this.btnBack);
+            this.tabPageWizard.Controls.Add(this.btnNext);
+            this.tabPageWizard.Name = "tabPageWizard";
+            // 
+            // rtlUsingAspose
+            // 
+            this.rtlUsingAspose.Location = new System.Drawing.Point(6, 6);
+            this.rtlUsingAspose.Name = "rtlUsingAspose";
+            this.rtlUsingAspose.ReadOnly = true;
+            this.rtlUsingAspose.Size = new System.Drawing.Size(556, 340);
+            // 
+            // pnlOptions
+            // 
+            this.pnlOptions.Controls.Add(this.lblDestinationPath);
+            this.pnlOptions.Controls.Add(this.txtDestinationDir);
+            this.pnlOptions.Controls.Add(this.btnBrowseDestination);
+            this.pnlOptions.Controls.Add(this.lblFileFormat);
+            this.pnlOptions.Controls.Add(this.cmbOutputFormat);
+            this.pnlOptions.Controls.Add(this.oWatchProgress);
+            this.pnlOptions.Controls.Add(this.lblStatus);
+            this.pnlOptions.Location = new System.Drawing.Point(6, 6);
+            this.pnlOptions.Name = "pnlOptions";
+            this.pnlOptions.Size = new System.Drawing.Size(556, 340);
+            // 
+            // lblDestinationPath
+            // 
+            this.lblDestinationPath.AutoSize = true;
+            this.lblDestinationPath.Location = new System.Drawing.Point(0, 0);
+            this.lblDestinationPath.Name = "lblDestinationPath";
+            this.lblDestinationPath.Text = "Destination folder:";
+            // 
+            // txtDestinationDir
+            // 
+            this.txtDestinationDir.Location = new System.Drawing.Point(0, 20);
+            this.txtDestinationDir.Name = "txtDestinationDir";
+            this.txtDestinationDir.Size = new System.Drawing.Size(470, 20);
+            // 
+            // btnBrowseDestination
+            // 
+            this.btnBrowseDestination.Location = new System.Drawing.Point(476, 18);
+            this.btnBrowseDestination.Name = "btnBrowseDestination";
+            this.btnBrowseDestination.Size = new System.Drawing.Size(80, 23);
+            this.btnBrowseDestination.Text = "Browse...";
+            this.btnBrowseDestination.Click += new System.EventHandler(this.destPathButton_Click);
+            // 
+            // lblFileFormat
+            // 
+            this.lblFileFormat.AutoSize = true;
+            this.lblFileFormat.Location = new System.Drawing.Point(0, 56);
+            this.lblFileFormat.Name = "lblFileFormat";
+            this.lblFileFormat.Text = "Conversion:";
+            // 
+            // cmbOutputFormat
+            // 
+            this.cmbOutputFormat.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbOutputFormat.Location = new System.Drawing.Point(0, 76);
+            this.cmbOutputFormat.Name = "cmbOutputFormat";
+            this.cmbOutputFormat.Size = new System.Drawing.Size(470, 21);
+            // 
+            // oWatchProgress
+            // 
+            this.oWatchProgress.Location = new System.Drawing.Point(0, 120);
+            this.oWatchProgress.Name = "oWatchProgress";
+            this.oWatchProgress.Size = new System.Drawing.Size(556, 23);
+            // 
+            // lblStatus
+            // 
+            this.lblStatus.Location = new System.Drawing.Point(0, 150);
+            this.lblStatus.Name = "lblStatus";
+            this.lblStatus.Size = new System.Drawing.Size(556, 23);
+            // 
+            // pnlSource
+            // 
+            this.pnlSource.Controls.Add(this.lblSelectFile);
+            this.pnlSource.Controls.Add(this.txtFileName);
+            this.pnlSource.Controls.Add(this.btnBrowse);
+            this.pnlSource.Controls.Add(this.tvFiles);
+            this.pnlSource.Location = new System.Drawing.Point(6, 6);
+            this.pnlSource.Name = "pnlSource";
+            this.pnlSource.Size = new System.Drawing.Size(556, 340);
+            // 
+            // lblSelectFile
+            // 
+            this.lblSelectFile.AutoSize = true;
+            this.lblSelectFile.Location = new System.Drawing.Point(0, 0);
+            this.lblSelectFile.Name = "lblSelectFile";
+            this.lblSelectFile.Text = "Source folder:";
+            // 
+            // txtFileName
+            // 
+            this.txtFileName.Location = new System.Drawing.Point(0, 20);
+            this.txtFileName.Name = "txtFileName";
+            this.txtFileName.Size = new System.Drawing.Size(470, 20);
+            // 
+            // btnBrowse
+            // 
+            this.btnBrowse.Location = new System.Drawing.Point(476, 18);
+            this.btnBrowse.Name = "btnBrowse";
+            this.btnBrowse.Size = new System.Drawing.Size(80, 23);
+            this.btnBrowse.Text = "Browse...";
+            this.btnBrowse.Click += new System.EventHandler(this.btnBrowse_Click);
+            // 
+            // tvFiles
+            // 
+            this.tvFiles.CheckBoxes = true;
+            this.tvFiles.Location = new System.Drawing.Point(0, 0);
+            this.tvFiles.Name = "tvFiles";
+            this.tvFiles.Size = new System.Drawing.Size(556, 340);
+            this.tvFiles.BeforeExpand += new System.Windows.Forms.TreeViewCancelEventHandler(this.tvFiles_BeforeExpand);
+            // 
+            // grpSelection
+            // 
+            this.grpSelection.Controls.Add(this.btnLocalSelection);
+            this.grpSelection.Location = new System.Drawing.Point(6, 352);
+            this.grpSelection.Name = "grpSelection";
+            this.grpSelection.Size = new System.Drawing.Size(250, 50);
+            this.grpSelection.Text = "Selection";
+            // 
+            // btnLocalSelection
+            // 
+            this.btnLocalSelection.Location = new System.Drawing.Point(6, 18);
+            this.btnLocalSelection.Name = "btnLocalSelection";
+            this.btnLocalSelection.Size = new System.Drawing.Size(120, 23);
+            this.btnLocalSelection.Text = "Local folder";
+            // 
+            // btnAnalyse
+            // 
+            this.btnAnalyse.Location = new System.Drawing.Point(262, 370);
+            this.btnAnalyse.Name = "btnAnalyse";
+            this.btnAnalyse.Size = new System.Drawing.Size(75, 23);
+            this.btnAnalyse.Text = "Analyse";
+            this.btnAnalyse.Visible = false;
+            // 
+            // btnFullAction
+            // 
+            this.btnFullAction.Location = new System.Drawing.Point(319, 370);
+            this.btnFullAction.Name = "btnFullAction";
+            this.btnFullAction.Size = new System.Drawing.Size(75, 23);
+            this.btnFullAction.Text = "Full Action";
+            this.btnFullAction.Visible = false;
+            // 
+            // btnBack
+            // 
+            this.btnBack.Location = new System.Drawing.Point(400, 370);
+            this.btnBack.Name = "btnBack";
+            this.btnBack.Size = new System.Drawing.Size(75, 23);
+            this.btnBack.Text = "< Back";
+            this.btnBack.Click += new System.EventHandler(this.btnBack_Click);
+            // 
+            // btnNext
+            // 
+            this.btnNext.Location = new System.Drawing.Point(481, 370);
+            this.btnNext.Name = "btnNext";
+            this.btnNext.Size = new System.Drawing.Size(75, 23);
+            this.btnNext.Text = A.c7e9448e006e7294dad7673b50c5cb051.c7324adb7ef7d71544687d030f57e8542( 363);
+            this.btnNext.Click += new System.EventHandler(this.btnNext_Click);
+            // 
+            // tabPageAbout
+            // 
+            this.tabPageAbout.Controls.Add(this.lnkWebsite);
+            this.tabPageAbout.Name = "tabPageAbout";
+            this.tabPageAbout.Text = "About";
+            // 
+            // lnkWebsite
+            // 
+            this.lnkWebsite.AutoSize = true;
+            this.lnkWebsite.Location = new System.Drawing.Point(12, 12);
+            this.lnkWebsite.Name = "lnkWebsite";
+            this.lnkWebsite.Text = A.c7e9448e006e7294dad7673b50c5cb051.c7324adb7ef7d71544687d030f57e8542( 978);
+            this.lnkWebsite.Click += new System.EventHandler(this.lnkWebsite_Click);
+            // 
+            // bwFindFolders
+            // 
+            this.bwFindFolders.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bwFindFolders_DoWork);
+            // 
+            // MainWindow
+            // 
+            this.ClientSize = new System.Drawing.Size(600, 460);
+            this.Controls.Add(this.tabBoxes);
+            this.Name = "MainWindow";
+            this.Load += new System.EventHandler(this.MainWindow_Load);
+            this.tabBoxes.ResumeLayout(false);
+            this.tabPageWizard.ResumeLayout(false);
+            this.pnlOptions.ResumeLayout(false);
+            this.pnlOptions.PerformLayout();
+            this.pnlSource.ResumeLayout(false);
+            this.pnlSource.PerformLayout();
+            this.grpSelection.ResumeLayout(false);
+            this.tabPageAbout.ResumeLayout(false);
+            this.tabPageAbout.PerformLayout();
+            this.ResumeLayout(false);
         }
         #endregion
     }

@@ -480,7 +480,7 @@ namespace DOCXMigrator
                     {
                         String sPath = System.Environment.MachineName + A.c7e9448e006e7294dad7673b50c5cb051.c7324adb7ef7d71544687d030f57e8542( 1070);
                         string filePath = treeNode.FullPath.Replace(sPath, "");
-                        FileAttributes mode = File.GetAttributes(filePath);
+                        FileAttributes mode = File.Exists(filePath) ? File.GetAttributes(filePath) : FileAttributes.Directory;
 
                         if ((mode & FileAttributes.Directory) != FileAttributes.Directory)
                             lstFile.Add(filePath);
@@ -522,15 +522,21 @@ namespace DOCXMigrator
                 return;
             node.Nodes.Clear();
             string strFolder = node.Tag.ToString();
-            foreach (string strDir in Directory.GetDirectories(strFolder))
+            try
             {
-                TreeNode child = new TreeNode(Path.GetFileName(strDir), 2, 2);
-                child.Tag = strFolder + "\\" + child.Text;
-                child.Nodes.Add(A.c7e9448e006e7294dad7673b50c5cb051.c7324adb7ef7d71544687d030f57e8542( 1063));
-                node.Nodes.Add(child);
+                foreach (string strDir in Directory.GetDirectories(strFolder))
+                {
+                    TreeNode child = new TreeNode(Path.GetFileName(strDir), 2, 2);
+                    child.Tag = strFolder + "\\" + child.Text;
+                    child.Nodes.Add(A.c7e9448e006e7294dad7673b50c5cb051.c7324adb7ef7d71544687d030f57e8542( 1063));
+                    node.Nodes.Add(child);
+                }
+                foreach (string strFile in Directory.GetFiles(strFolder, "*.docx"))
+                    node.Nodes.Add(new TreeNode(Path.GetFileName(strFile)));
             }
-            foreach (string strFile in Directory.GetFiles(strFolder, "*.docx"))
-                node.Nodes.Add(new TreeNode(Path.GetFileName(strFile)));
+            catch (UnauthorizedAccessException)
+            {
+            }
         }
 
         private void bwFindFolders_DoWork(object sender, DoWorkEventArgs e)

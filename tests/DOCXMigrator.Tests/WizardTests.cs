@@ -154,6 +154,7 @@ namespace DOCXMigrator.Tests
 
             foreach (TreeNode node in All(source).Where(n => n.Text.EndsWith(".docx")))
                 node.Checked = true;
+            source.Parent.Checked = true;
             Click("btnNext");
             Assert.Equal("Step 4 of 4: Conversion", Step);
             Assert.Equal(5, window.srcMboxFiles.Count);

@@ -74,7 +74,7 @@ namespace DOCXMigrator
                     if (charLastIndex != -1)
                         strFileNm = strFileNm.ToString().Substring(0, charLastIndex);
                 }
-                c06eb2941db7335a833d405ab503ed22b(num);
+                ShowProgress(num);
                 if (iSavingType == 0)
                 {
                     string rtOutputPath = folderPath + @"\" + strFileNm + ".pdf";

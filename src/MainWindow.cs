@@ -594,11 +594,11 @@ namespace DOCXMigrator
         }
 
         // Shows the progress of the conversion
-        private void c06eb2941db7335a833d405ab503ed22b(int num)
+        private void ShowProgress(int num)
         {
             if (InvokeRequired)
             {
-                Invoke(new Step(c06eb2941db7335a833d405ab503ed22b), num);
+                Invoke(new Step(ShowProgress), num);
                 return;
             }
             processedCount++;

@@ -326,7 +326,7 @@ namespace DOCXMigrator
                 string strPrevoiusSrcDir = string.Empty;
                 int iCount = 0;
                 int i = 0;
-                for (i = 0; i < srcMboxFiles.Count; i++)
+                for (i = 0; i < srcDocxFiles.Count; i++)
                 {
                     try
                     {
@@ -338,27 +338,27 @@ namespace DOCXMigrator
                         {
                             if (m_strWorkingDirectory.Length == 0)
                             {
-                                int iLen = srcMboxFiles[i].ToString().IndexOf(@"\", 3);
+                                int iLen = srcDocxFiles[i].ToString().IndexOf(@"\", 3);
                                 if (iLen != -1)
                                 {
-                                    string strNm = srcMboxFiles[i].ToString().Substring(0, iLen);
+                                    string strNm = srcDocxFiles[i].ToString().Substring(0, iLen);
                                     strSourceDirectory = strNm;
                                     Length = strSourceDirectory.Length;
                                 }
                                 else
                                 {
-                                    strSourceDirectory = srcMboxFiles[i].ToString().Substring(0, 3);
+                                    strSourceDirectory = srcDocxFiles[i].ToString().Substring(0, 3);
                                     Length = strSourceDirectory.Length;
                                 }
                             }
                         }
                         catch { }
                         string HeaderName = string.Empty;
-                        int charLastIndex = srcMboxFiles[i].ToString().LastIndexOf('\\');
+                        int charLastIndex = srcDocxFiles[i].ToString().LastIndexOf('\\');
                         if (charLastIndex != -1)
                         {
-                            HeaderName = srcMboxFiles[i].ToString().Substring(charLastIndex + 1);
-                            m_strCurrentFolder = srcMboxFiles[i].ToString().Substring(0, charLastIndex);
+                            HeaderName = srcDocxFiles[i].ToString().Substring(charLastIndex + 1);
+                            m_strCurrentFolder = srcDocxFiles[i].ToString().Substring(0, charLastIndex);
                             string strTargetWrite1 = m_strCurrentFolder;
                             if (strTargetWrite1.Length > 40)
                             {
@@ -397,7 +397,7 @@ namespace DOCXMigrator
                             strPreviousFolder = txtDestinationDir.Text;
                         }
 
-                        string strLast = srcMboxFiles[i].ToString().Substring(Length + 1);
+                        string strLast = srcDocxFiles[i].ToString().Substring(Length + 1);
                         charLastIndex = strSourceDirectory.ToString().LastIndexOf('\\');
                         if (charLastIndex != -1)
                         {
@@ -426,10 +426,10 @@ namespace DOCXMigrator
                         }
 
                         string strCur = string.Empty;
-                        int last = srcMboxFiles[i].ToString().LastIndexOf('\\');
+                        int last = srcDocxFiles[i].ToString().LastIndexOf('\\');
                         if (last != -1)
                         {
-                            strCur = srcMboxFiles[i].ToString().Substring(0, last);
+                            strCur = srcDocxFiles[i].ToString().Substring(0, last);
                             if ((strCur == strPrevoiusSrcDir) || (strPrevoiusSrcDir.Length == 0))
                                 iCount = iCount + 1;
                             else
@@ -440,7 +440,7 @@ namespace DOCXMigrator
                         else
                             iCount = i;
 
-                        ReadFolderStructure(iCount, 2, null, strPreviousFolder, srcMboxFiles[i].ToString(), "");
+                        ReadFolderStructure(iCount, 2, null, strPreviousFolder, srcDocxFiles[i].ToString(), "");
 
                     }
                     catch

@@ -132,7 +132,7 @@ namespace DOCXMigrator
 
         private string m_sExchangeOrganization = string.Empty, m_sExchangeFQDN = string.Empty;
 
-        public ArrayList srcMboxFiles = new ArrayList();
+        public ArrayList srcDocxFiles = new ArrayList();
 
         private bool bDontAppendID = false;
 
@@ -321,13 +321,13 @@ namespace DOCXMigrator
                     if (lstFileList.Count > 5)
                         lstFileList.RemoveRange(5, lstFileList.Count - 5);
                 }
-                srcMboxFiles.Clear();
+                srcDocxFiles.Clear();
                 strSourceDirectory = txtFileName.Text;
                 ListSelectedPath = lstFileList;
 
                 for (int i = 0; i < lstFileList.Count; i++)
                 {
-                    srcMboxFiles.Add(lstFileList[i].ToString());
+                    srcDocxFiles.Add(lstFileList[i].ToString());
                 }
             }
 
@@ -358,8 +358,8 @@ namespace DOCXMigrator
 					else
 					{
 						m_strWorkingDirectory = strSourceDirectory;
-						oWatchProgress.Maximum = srcMboxFiles.Count;
-						if (srcMboxFiles.Count == 0)
+						oWatchProgress.Maximum = srcDocxFiles.Count;
+						if (srcDocxFiles.Count == 0)
 						{
 							string strMessage = A.c7e9448e006e7294dad7673b50c5cb051.c7324adb7ef7d71544687d030f57e8542( 751);
 							MessageBoxButtons msgButtons = MessageBoxButtons.OK;

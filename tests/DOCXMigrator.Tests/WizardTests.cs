@@ -157,7 +157,7 @@ namespace DOCXMigrator.Tests
             source.Parent.Checked = true;
             Click("btnNext");
             Assert.Equal("Step 4 of 4: Conversion", Step);
-            Assert.Equal(5, window.srcMboxFiles.Count);
+            Assert.Equal(5, window.srcDocxFiles.Count);
             Assert.Equal(Win("docs"), window.strSourceDirectory);
         }
 

@@ -55,7 +55,7 @@ namespace DOCXMigrator
             }
 
             // insert a copy of the wartermark into the header
-            Node watermarkClone = header.AppendChild(watermarkPara.Clone(true));
+            header.AppendChild(watermarkPara.Clone(true));
         }
 
         // Function to convert a document into the selected output format
@@ -89,7 +89,7 @@ namespace DOCXMigrator
                     Document docx = new Document(strTreePath);
                     if (licenseAvailable)
                         AddTextWatermark(docx, "Confidential");
-                    Aspose.Words.Saving.SaveOutputParameters sop = docx.Save(htmlOutputPath, Aspose.Words.SaveFormat.Html);
+                    docx.Save(htmlOutputPath, Aspose.Words.SaveFormat.Html);
                 }
                 else if (iSavingType == 2)
                 {
@@ -97,7 +97,7 @@ namespace DOCXMigrator
                     Document docTxt = new Document(strTreePath);
                     if (licenseAvailable)
                         AddTextWatermark(docTxt, "Confidential");
-                    Aspose.Words.Saving.SaveOutputParameters sop = docTxt.Save(txtOutputPath, Aspose.Words.SaveFormat.Text);
+                    docTxt.Save(txtOutputPath, Aspose.Words.SaveFormat.Text);
                 }
                 else if (iSavingType == 3)
                 {
@@ -105,7 +105,7 @@ namespace DOCXMigrator
                     Document docr = new Document(strTreePath);
                     if (licenseAvailable)
                         AddTextWatermark(docr, "Confidential");
-                    Aspose.Words.Saving.SaveOutputParameters sop = docr.Save(rtfOutputPath, Aspose.Words.SaveFormat.Rtf);
+                    docr.Save(rtfOutputPath, Aspose.Words.SaveFormat.Rtf);
                 }
                 else if (iSavingType == 4)
                 {
@@ -113,7 +113,7 @@ namespace DOCXMigrator
                     try
                     {
                         Document doc = new Document(strTreePath);
-                        Aspose.Words.Saving.SaveOutputParameters sop = doc.Save(msgOutputPath, Aspose.Words.SaveFormat.Rtf);
+                        doc.Save(msgOutputPath, Aspose.Words.SaveFormat.Rtf);
                     }
                     catch { }
                     if (File.Exists(msgOutputPath))
@@ -185,7 +185,7 @@ namespace DOCXMigrator
                     try
                     {
                         Document doc = new Document(strTreePath);
-                        Aspose.Words.Saving.SaveOutputParameters sop = doc.Save(msgOutputPath, Aspose.Words.SaveFormat.Rtf);
+                        doc.Save(msgOutputPath, Aspose.Words.SaveFormat.Rtf);
                     }
                     catch { }
                     if (File.Exists(msgOutputPath))
@@ -205,7 +205,7 @@ namespace DOCXMigrator
                             emlMessage.Date = DateTime.Now;
                             emlMessage.From = txtUserName.Text;
                             Aspose.Email.Mapi.MapiMessage mapiMessages = Aspose.Email.Mapi.MapiMessage.FromMailMessage(emlMessage);
-                            string uniqueID = folderInfo_Write.AddMessage(mapiMessages);
+                            folderInfo_Write.AddMessage(mapiMessages);
                         }
                         try
                         {
@@ -237,7 +237,7 @@ namespace DOCXMigrator
                     Document docEmf = new Document(strTreePath);
                     if (licenseAvailable)
                         AddTextWatermark(docEmf, "Confidential");
-                    Aspose.Words.Saving.SaveOutputParameters sop = docEmf.Save(emfOutputPath, Aspose.Words.SaveFormat.Emf);
+                    docEmf.Save(emfOutputPath, Aspose.Words.SaveFormat.Emf);
                 }
                 else if (iSavingType == 10)
                 {
@@ -253,7 +253,7 @@ namespace DOCXMigrator
                     Document docOxps = new Document(strTreePath);
                     if (licenseAvailable)
                         AddTextWatermark(docOxps, "Confidential");
-                    Aspose.Words.Saving.SaveOutputParameters sop = docOxps.Save(oxpsOutputPath, Aspose.Words.SaveFormat.OpenXps);
+                    docOxps.Save(oxpsOutputPath, Aspose.Words.SaveFormat.OpenXps);
                 }
                 else if (iSavingType == 12)
                 {
@@ -261,7 +261,7 @@ namespace DOCXMigrator
                     Document docJpeg = new Document(strTreePath);
                     if (licenseAvailable)
                         AddTextWatermark(docJpeg, "Confidential");
-                    Aspose.Words.Saving.SaveOutputParameters sop = docJpeg.Save(jpegOutputPath, Aspose.Words.SaveFormat.Jpeg);
+                    docJpeg.Save(jpegOutputPath, Aspose.Words.SaveFormat.Jpeg);
                 }
                 else if (iSavingType == 13)
                 {
@@ -269,7 +269,7 @@ namespace DOCXMigrator
                     Document docGif = new Document(strTreePath);
                     if (licenseAvailable)
                         AddTextWatermark(docGif, "Confidential");
-                    Aspose.Words.Saving.SaveOutputParameters sop = docGif.Save(gifOutputPath, Aspose.Words.SaveFormat.Gif);
+                    docGif.Save(gifOutputPath, Aspose.Words.SaveFormat.Gif);
                 }
                 else if (iSavingType == 14)
                 {
@@ -277,7 +277,7 @@ namespace DOCXMigrator
                     Document docBmp = new Document(strTreePath);
                     if (licenseAvailable)
                         AddTextWatermark(docBmp, "Confidential");
-                    Aspose.Words.Saving.SaveOutputParameters sop = docBmp.Save(bmpOutputPath, Aspose.Words.SaveFormat.Bmp);
+                    docBmp.Save(bmpOutputPath, Aspose.Words.SaveFormat.Bmp);
                 }
                 else if (iSavingType == 15)
                 {
@@ -285,7 +285,7 @@ namespace DOCXMigrator
                     Document docPng = new Document(strTreePath);
                     if (licenseAvailable)
                         AddTextWatermark(docPng, "Confidential");
-                    Aspose.Words.Saving.SaveOutputParameters sop = docPng.Save(pngOutputPath, Aspose.Words.SaveFormat.Png);
+                    docPng.Save(pngOutputPath, Aspose.Words.SaveFormat.Png);
                 }
                 else if (iSavingType == 16)
                 {
@@ -293,7 +293,7 @@ namespace DOCXMigrator
                     Document docTiff = new Document(strTreePath);
                     if (licenseAvailable)
                         AddTextWatermark(docTiff, "Confidential");
-                    Aspose.Words.Saving.SaveOutputParameters sop = docTiff.Save(tiffOutputPath, Aspose.Words.SaveFormat.Tiff);
+                    docTiff.Save(tiffOutputPath, Aspose.Words.SaveFormat.Tiff);
                 }
                 else if (iSavingType == 17)
                 {
@@ -301,7 +301,7 @@ namespace DOCXMigrator
                     Document doc = new Document(strTreePath);
                     if (licenseAvailable)
                         AddTextWatermark(doc, "Confidential");
-                    Aspose.Words.Saving.SaveOutputParameters sop = doc.Save(docOutputPath, Aspose.Words.SaveFormat.Doc);
+                    doc.Save(docOutputPath, Aspose.Words.SaveFormat.Doc);
                 }
                 else if (iSavingType == 18)
                 {
@@ -309,7 +309,7 @@ namespace DOCXMigrator
                     Document docx = new Document(strTreePath);
                     if (licenseAvailable)
                         AddTextWatermark(docx, "Confidential");
-                    Aspose.Words.Saving.SaveOutputParameters sop = docx.Save(docxOutputPath, Aspose.Words.SaveFormat.Docx);
+                    docx.Save(docxOutputPath, Aspose.Words.SaveFormat.Docx);
                 }
             }
             catch
@@ -384,7 +384,7 @@ namespace DOCXMigrator
                                 strPreviousFolder = txtDestinationDir.Text + '\\' + strPreviousFolder;
                                 if (!System.IO.Directory.Exists(strPreviousFolder))
                                 {
-                                    System.IO.DirectoryInfo objSubDir = System.IO.Directory.CreateDirectory(strPreviousFolder);
+                                    System.IO.Directory.CreateDirectory(strPreviousFolder);
 
                                 }
                             }
@@ -410,7 +410,7 @@ namespace DOCXMigrator
                                     if (!System.IO.Directory.Exists(strPreviousFolder + '\\' + Part1))
                                     {
                                         strPreviousFolder = strPreviousFolder + '\\' + Part1;
-                                        System.IO.DirectoryInfo oFdr = System.IO.Directory.CreateDirectory(strPreviousFolder);
+                                        System.IO.Directory.CreateDirectory(strPreviousFolder);
                                     }
                                     else
                                         strPreviousFolder = strPreviousFolder + '\\' + Part1;
@@ -459,23 +459,23 @@ namespace DOCXMigrator
 
 
                 UpdateControlState();
-                DialogResult di = TopMostMessageBox.Show(strUsage, productApplicationName);
+                TopMostMessageBox.Show(strUsage, productApplicationName);
                 if (licenseAvailable)
                 {
                     strUsage = "You have activated the Watermark feature in this converter wizard. Please upgrade to expert version by visiting our website at https://purchase.aspose.com/upgrade-my-evaluation for unrestricted usage of our API.";
-                    DialogResult di1 = TopMostMessageBox.Show(strUsage, productApplicationName);
+                    TopMostMessageBox.Show(strUsage, productApplicationName);
                 }
 
                 if (System.IO.Directory.Exists(strSed))
                 {
-                    System.Diagnostics.Process p = System.Diagnostics.Process.Start(@"explorer.exe", "\"" + strSed + "\"");
+                    System.Diagnostics.Process.Start(@"explorer.exe", "\"" + strSed + "\"");
                 }
 
 
             }
             catch (System.Exception te)
             {
-                DialogResult msg = MessageBox.Show(te.Message);
+                MessageBox.Show(te.Message);
             }
         }
         #endregion

@@ -232,8 +232,7 @@ namespace DOCXMigrator
         {
             try
             {
-                bool h = tabBoxes.InvokeRequired;
-                if (!h)
+                if (!tabBoxes.InvokeRequired)
                 {
                     switch (step)
                     {
@@ -281,7 +280,7 @@ namespace DOCXMigrator
                             pnlOptions.Visible = true;
                             tvFiles.Visible = false;
                             btnNext.Text = A.c7e9448e006e7294dad7673b50c5cb051.c7324adb7ef7d71544687d030f57e8542( 407);
-                            bool obj = populateWithRootFolders();
+                            populateWithRootFolders();
                             break;
                     }
                 }
@@ -289,7 +288,7 @@ namespace DOCXMigrator
                 {
                     Step level = new Step(ShowStep);
                     object[] val = { step };
-                    object obj = Invoke(level, val);
+                    Invoke(level, val);
                 }
             }
             catch
@@ -303,7 +302,7 @@ namespace DOCXMigrator
                 tabBoxes.SelectedTab.Text = A.c7e9448e006e7294dad7673b50c5cb051.c7324adb7ef7d71544687d030f57e8542( 305);
                 string strMessage = A.c7e9448e006e7294dad7673b50c5cb051.c7324adb7ef7d71544687d030f57e8542( 424);
                 MessageBoxButtons msgButtons = MessageBoxButtons.OK;
-                DialogResult msgResult = MessageBox.Show(strMessage, productApplicationName, msgButtons, MessageBoxIcon.Exclamation);
+                MessageBox.Show(strMessage, productApplicationName, msgButtons, MessageBoxIcon.Exclamation);
                 return;
             }
             else if ((currentStep + 1) == 4)
@@ -313,7 +312,7 @@ namespace DOCXMigrator
                 {
                     string strMessage = A.c7e9448e006e7294dad7673b50c5cb051.c7324adb7ef7d71544687d030f57e8542( 511);
                     MessageBoxButtons msgButtons = MessageBoxButtons.OK;
-                    DialogResult msgResult = MessageBox.Show(strMessage, productApplicationName, msgButtons, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(strMessage, productApplicationName, msgButtons, MessageBoxIcon.Exclamation);
                     return;
                 }
                 if (licenseAvailable)
@@ -363,7 +362,7 @@ namespace DOCXMigrator
 						{
 							string strMessage = A.c7e9448e006e7294dad7673b50c5cb051.c7324adb7ef7d71544687d030f57e8542( 751);
 							MessageBoxButtons msgButtons = MessageBoxButtons.OK;
-							DialogResult msgResult = MessageBox.Show(strMessage, productApplicationName, msgButtons, MessageBoxIcon.Exclamation);
+							MessageBox.Show(strMessage, productApplicationName, msgButtons, MessageBoxIcon.Exclamation);
 							return;
 						}
 
@@ -373,7 +372,7 @@ namespace DOCXMigrator
 							{
 								if (!System.IO.Directory.Exists(txtDestinationDir.Text))
 								{
-									DirectoryInfo di = System.IO.Directory.CreateDirectory(txtDestinationDir.Text);
+									System.IO.Directory.CreateDirectory(txtDestinationDir.Text);
 								}
 
 								workerThread = new System.Threading.Thread(bw_StartProcess);
@@ -404,7 +403,7 @@ namespace DOCXMigrator
 						{
 							string strMessage = A.c7e9448e006e7294dad7673b50c5cb051.c7324adb7ef7d71544687d030f57e8542( 830);
 							MessageBoxButtons msgButtons = MessageBoxButtons.OK;
-							DialogResult msgResult = MessageBox.Show(strMessage, productApplicationName, msgButtons, MessageBoxIcon.Exclamation);
+							MessageBox.Show(strMessage, productApplicationName, msgButtons, MessageBoxIcon.Exclamation);
 							return;
 						}
 					}
@@ -466,7 +465,7 @@ namespace DOCXMigrator
             child.Nodes.Add(A.c7e9448e006e7294dad7673b50c5cb051.c7324adb7ef7d71544687d030f57e8542( 1063));
 
             root.Nodes.Add(child); 
-            object obj = Invoke(new MethodInvoker(tvGridControl));
+            Invoke(new MethodInvoker(tvGridControl));
         }
         private List<string> GetCheckedFiles(TreeNodeCollection collection)
         {

@@ -9,7 +9,7 @@ namespace DOCXMigrator
 	{
 	    private void destPathButton_Click(object sender, EventArgs e)
 	    {
-	        bool flag = this.SelectDestinationPath();
+	        this.SelectDestinationPath();
 	        this.UpdateControlState();
 	    }
     }

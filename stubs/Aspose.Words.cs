@@ -106,19 +106,13 @@ namespace Aspose.Words
 
         public IEnumerable<Section> Sections { get { return ChildNodes.OfType<Section>(); } }
 
-        public Saving.SaveOutputParameters Save(string fileName, SaveFormat saveFormat)
+        public void Save(string fileName, SaveFormat saveFormat)
         {
             if (saveFormat != SaveFormat.Text)
                 throw new NotSupportedException("Only SaveFormat.Text is supported: " + saveFormat);
             File.WriteAllLines(fileName, Sections.SelectMany(s => s.ChildNodes.OfType<Paragraph>()).Select(p => p.Text));
-            return new Saving.SaveOutputParameters();
         }
     }
-}
-
-namespace Aspose.Words.Saving
-{
-    public class SaveOutputParameters { }
 }
 
 namespace Aspose.Words.Drawing
